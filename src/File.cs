@@ -50,6 +50,7 @@ namespace MortEdit
                 sReader = new StreamReader(actualFileName);
                 form1.richTextBox.Text = sReader.ReadToEnd();
                 sReader.Close();
+                form1.Text = "MortEdit - " + actualFileName;
                 isModified = false;
                 isSaved = true;
             }
@@ -72,8 +73,7 @@ namespace MortEdit
             sWriter = new StreamWriter(actualFileName);
             sWriter.Write(form1.richTextBox.Text);
             sWriter.Close();
-            // Title is updated only here, not in SaveAs or Open.
-            Form.ActiveForm.Text = "MortEdit - " + actualFileName;
+            form1.Text = "MortEdit - " + actualFileName;
             isModified = false;
         }
 
@@ -92,6 +92,7 @@ namespace MortEdit
                 sWriter = new StreamWriter(actualFileName);
                 sWriter.Write(form1.richTextBox.Text);
                 sWriter.Close();
+                form1.Text = "MortEdit - " + actualFileName;
 
                 // The counter only advances after a successful write, so cancelling or a failed
                 // write reuses the same suggested name next time.

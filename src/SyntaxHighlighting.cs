@@ -7,7 +7,7 @@ namespace MortEdit
 {
     /// <summary>
     /// Colours text by moving the selection over each regex match. Passes run as black reset,
-    /// keywords, quotes, numbers, comments, and each later pass overwrites earlier colours: in "//
+    /// keywords, strings, numbers, comments, and each later pass overwrites earlier colours: in "//
     /// if 1" all of it ends up comment-coloured.
     /// </summary>
     class SyntaxHighlighting
@@ -136,11 +136,11 @@ namespace MortEdit
             RegexOptions.Multiline | RegexOptions.Compiled);
 
             // Greedy and bound to one line: on x = "a" + "b" one match runs from the first quote
-            // to the last.
+            // to the last, so strings are coloured with stringsRegexp, one string a match.
             quotesRegexp = new Regex("\".*\"", RegexOptions.Multiline | RegexOptions.Compiled);
 
-            // No word boundaries, so digits inside names are coloured too, such as the 2 in x2.
-            numbersRegexp = new Regex(@"[0-9_]+", RegexOptions.Multiline | RegexOptions.Compiled);
+            // Whole numbers only: the 2 in x2 is part of a name.
+            numbersRegexp = new Regex(@"\b[0-9]+\b", RegexOptions.Multiline | RegexOptions.Compiled);
 
             stringsRegexp = new Regex(@"""[^""\\\r\n]*(?:\\.[^""\\\r\n]*)*""", RegexOptions.Multiline | RegexOptions.Compiled);
             // Set last: if a Regex constructor throws on a malformed entry, the flag stays false
@@ -190,7 +190,7 @@ namespace MortEdit
             richTextBoxExtended.SelectionColor = Color.Black;
             //canvi de color
             ProcessRegex(richTextBoxExtended, line, lineStart, keywordsRegexp, richTextBoxExtended.keywordsColor);
-            ProcessRegex(richTextBoxExtended, line, lineStart, quotesRegexp, richTextBoxExtended.stringsColor);
+            ProcessRegex(richTextBoxExtended, line, lineStart, stringsRegexp, richTextBoxExtended.stringsColor);
             ProcessRegex(richTextBoxExtended, line, lineStart, numbersRegexp, richTextBoxExtended.numbersColor);
 
             //Control de la existència de comentaris
@@ -222,7 +222,7 @@ namespace MortEdit
             richTextBoxExtended.SelectionColor = Color.Black;
             //canvi de color
             ProcessRegex(richTextBoxExtended, line, lineStart, keywordsRegexp, richTextBoxExtended.keywordsColor);
-            ProcessRegex(richTextBoxExtended, line, lineStart, quotesRegexp, richTextBoxExtended.stringsColor);
+            ProcessRegex(richTextBoxExtended, line, lineStart, stringsRegexp, richTextBoxExtended.stringsColor);
             ProcessRegex(richTextBoxExtended, line, lineStart, numbersRegexp, richTextBoxExtended.numbersColor);
 
             //Control de la existència de comentaris
@@ -251,7 +251,7 @@ namespace MortEdit
             richTextBoxExtended.SelectionColor = Color.Black;
             //canvi de color
             ProcessRegex(richTextBoxExtended, richTextBoxExtended.Text, 0, keywordsRegexp, richTextBoxExtended.keywordsColor);
-            ProcessRegex(richTextBoxExtended, richTextBoxExtended.Text, 0, quotesRegexp, richTextBoxExtended.stringsColor);
+            ProcessRegex(richTextBoxExtended, richTextBoxExtended.Text, 0, stringsRegexp, richTextBoxExtended.stringsColor);
             ProcessRegex(richTextBoxExtended, richTextBoxExtended.Text, 0, numbersRegexp, richTextBoxExtended.numbersColor);
 
             //Control de la existència de comentaris
