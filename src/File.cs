@@ -45,11 +45,12 @@ namespace MortEdit
 
             try
             {
-                actualFileName = ofDialog.FileName;
                 // The reader is closed only on success; an exception while reading leaves it open.
-                sReader = new StreamReader(actualFileName);
+                sReader = new StreamReader(ofDialog.FileName);
                 form1.richTextBox.Text = sReader.ReadToEnd();
                 sReader.Close();
+                // Taken only once read: a file that cannot be read keeps the name of the text shown.
+                actualFileName = ofDialog.FileName;
                 form1.Text = "MortEdit - " + actualFileName;
                 isModified = false;
                 isSaved = true;
@@ -70,11 +71,25 @@ namespace MortEdit
                 return;
             }
 
-            sWriter = new StreamWriter(actualFileName);
-            sWriter.Write(form1.richTextBox.Text);
-            sWriter.Close();
-            form1.Text = "MortEdit - " + actualFileName;
-            isModified = false;
+            try
+            {
+                sWriter = new StreamWriter(actualFileName);
+                try
+                {
+                    sWriter.Write(form1.richTextBox.Text);
+                }
+                finally
+                {
+                    sWriter.Close();
+                }
+                form1.Text = "MortEdit - " + actualFileName;
+                isModified = false;
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Wystąpił błąd: " + ex.Message, "Błąd! ",
+                    MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         public void SaveAs(object sender, EventArgs e)
@@ -90,8 +105,14 @@ namespace MortEdit
             {
                 actualFileName = sfDialog.FileName;
                 sWriter = new StreamWriter(actualFileName);
-                sWriter.Write(form1.richTextBox.Text);
-                sWriter.Close();
+                try
+                {
+                    sWriter.Write(form1.richTextBox.Text);
+                }
+                finally
+                {
+                    sWriter.Close();
+                }
                 form1.Text = "MortEdit - " + actualFileName;
 
                 // The counter only advances after a successful write, so cancelling or a failed

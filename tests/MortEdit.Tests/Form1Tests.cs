@@ -89,6 +89,19 @@ namespace MortEdit.Tests
             Assert.Equal(Color.Green, ColorOf("\"a\""));
             Ui.Click(form, "Plik", "Nowy");
             Assert.Equal(new[] { "Open" }, Ui.Dialogs);
+
+            // A file that cannot be read is not the one a later Save writes.
+            string a = Script("a.mscr", "Exit");
+            Open(a);
+            string locked = Script("locked.mscr", "Sleep 1");
+            using (new FileStream(locked, FileMode.Open, FileAccess.Read, FileShare.None))
+            {
+                Ui.Answer(Ui.FileName(locked), Ui.Press("OK"));
+                Ui.Click(form, "Plik", "Otwórz...");
+            }
+            Ui.Click(form, "Plik", "Zapisz");
+            Assert.Equal("Sleep 1", System.IO.File.ReadAllText(locked));
+            Assert.Equal(new[] { "Open", "Open", "Open", "Error" }, Ui.Dialogs);
         }
 
         [Fact]
@@ -100,7 +113,15 @@ namespace MortEdit.Tests
             Ui.Type(form, "EndIf");
             Ui.Click(form, "Plik", "Zapisz");
             Assert.Equal("If x\nEndIf", System.IO.File.ReadAllText(path));
-            Assert.Equal(new[] { "Open" }, Ui.Dialogs);
+
+            // A file that cannot be written gives a message instead of ending the program.
+            Ui.Type(form, "\n");
+            using (new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.None))
+            {
+                Ui.Answer(Ui.Press("OK"));
+                Ui.Click(form, "Plik", "Zapisz");
+            }
+            Assert.Equal(new[] { "Open", "Błąd! " }, Ui.Dialogs);
         }
 
         [Fact]

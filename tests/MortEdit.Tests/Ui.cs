@@ -36,6 +36,8 @@ namespace MortEdit.Tests
                 if (answered == null)
                     return;
                 Dialogs.Add(answered.Text);
+                // A file dialog is shown again by the same form: answer it again once hidden.
+                answered.VisibleChanged += (dialog, args) => answered = null;
                 if (answers.Count > 0)
                     answers.Dequeue()(answered);
                 else
