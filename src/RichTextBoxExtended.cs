@@ -78,7 +78,7 @@ namespace MortEdit
         [Description("Gets or Sets the color for keywords highlighting."),
         Category("Extended"), Browsable(true),
         EditorAttribute(
-           "System.Windows.Forms.Design.StringCollectionEditor, System.Design",
+           "System.Drawing.Design.ColorEditor, System.Drawing.Design",
            "System.Drawing.Design.UITypeEditor, System.Drawing")]
         public Color KeywordsColor
         {
@@ -95,7 +95,7 @@ namespace MortEdit
         [Description("Gets or Sets the color for comments highlighting."),
         Category("Extended"), Browsable(true),
         EditorAttribute(
-           "System.Windows.Forms.Design.StringCollectionEditor, System.Design",
+           "System.Drawing.Design.ColorEditor, System.Drawing.Design",
            "System.Drawing.Design.UITypeEditor, System.Drawing")]
         public Color CommentsColor
         {
@@ -112,7 +112,7 @@ namespace MortEdit
         [Description("Gets or Sets the color for strings highlighting."),
         Category("Extended"), Browsable(true),
         EditorAttribute(
-           "System.Windows.Forms.Design.StringCollectionEditor, System.Design",
+           "System.Drawing.Design.ColorEditor, System.Drawing.Design",
            "System.Drawing.Design.UITypeEditor, System.Drawing")]
         public Color StringsColor
         {
@@ -129,7 +129,7 @@ namespace MortEdit
         [Description("Gets or Sets the color for numbers highlighting."),
         Category("Extended"), Browsable(true),
         EditorAttribute(
-           "System.Windows.Forms.Design.StringCollectionEditor, System.Design",
+           "System.Drawing.Design.ColorEditor, System.Drawing.Design",
            "System.Drawing.Design.UITypeEditor, System.Drawing")]
         public Color NumbersColor
         {

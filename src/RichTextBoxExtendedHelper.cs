@@ -92,15 +92,17 @@ namespace MortEdit
 
         public static int CurrentLineStartIndex(RichTextBox richTextBox)
         {
-            // Returns the first char index of the current line.
-            return richTextBox.GetFirstCharIndexOfCurrentLine();
+            // Returns the first char index of the current line, counted between line breaks, so a
+            // wrapped line starts where its text does.
+            return richTextBox.Text.Substring(0, richTextBox.SelectionStart).LastIndexOf('\n') + 1;
         }
 
 
         public static string CurrentLineText(RichTextBox richTextbox)
         {
             int index = richTextbox.SelectionStart;
-            int lineIndex = richTextbox.GetLineFromCharIndex(index);
+            // Lines holds the text between line breaks; GetLineFromCharIndex counts wrapped rows.
+            int lineIndex = richTextbox.Text.Substring(0, index).Split('\n').Length - 1;
             // SelectionStart can map to a line past the last entry of Lines; that case yields an
             // empty string.
             if (lineIndex < richTextbox.Lines.Length)
@@ -120,7 +122,7 @@ namespace MortEdit
         public static string LastLineText(RichTextBox richTextbox)
         {
             int index = richTextbox.SelectionStart;
-            int lineIndex = richTextbox.GetLineFromCharIndex(index);
+            int lineIndex = richTextbox.Text.Substring(0, index).Split('\n').Length - 1;
             string text;
             if (richTextbox.Lines.Length == 0)
             {
