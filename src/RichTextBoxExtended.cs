@@ -169,7 +169,7 @@ namespace MortEdit
             {
                 return RichTextBoxExtendedHelper
                 .CurrentColumn(this,
-                (int)this.SelectionStart);
+                this.SelectionStart);
             }
 
         }
@@ -180,7 +180,7 @@ namespace MortEdit
             {
                 return RichTextBoxExtendedHelper
                 .CurrentLine(this,
-                (int)this.SelectionStart);
+                this.SelectionStart);
             }
         }
 
@@ -188,7 +188,7 @@ namespace MortEdit
         {
             get
             {
-                return (int)this.SelectionStart;
+                return this.SelectionStart;
             }
         }
 
