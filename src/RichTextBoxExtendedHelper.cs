@@ -56,22 +56,21 @@ namespace MortEdit
             int correction =
             GetCorrection(richTextBox, index);
             // Get line
-            int line = richTextBox.GetLineFromCharIndex(index)
-            - correction + 1;
             // The 0-based line of index plus 1, minus the correction: an index on the third line
             // gives 3, or 2 with a correction of 1.
-            return line;
+            return richTextBox.GetLineFromCharIndex(index)
+            - correction + 1;
         }
 
         public static int CurrentColumn(RichTextBox richTextBox,
-        int index1)
+        int index)
         {
             // This will solve the  first line problem.
             // Returns Column.
-            int correction = GetCorrection(richTextBox, index1);
+            int correction = GetCorrection(richTextBox, index);
 
             Point columnPoint = richTextBox.GetPositionFromCharIndex
-            (index1 - correction);
+            (index - correction);
             // Check for first index.
             if (columnPoint.X == 1)
             {
@@ -80,14 +79,13 @@ namespace MortEdit
             else
             {
                 // Keeping Y and setting X to 0 points at the left edge of the same line, so the
-                // lookup gives that line's first index; with no correction, index1 14 and line
+                // lookup gives that line's first index; with no correction, index 14 and line
                 // start 10 give column 5.
                 columnPoint.X = 0;
             }
-            int index = richTextBox.GetCharIndexFromPosition(columnPoint);
+            int lineStart = richTextBox.GetCharIndexFromPosition(columnPoint);
             // Get Column
-            int column = index1 - index + 1;
-            return column;
+            return index - lineStart + 1;
         }
 
         public static int CurrentLineStartIndex(RichTextBox richTextBox)
