@@ -167,10 +167,8 @@ namespace MortEdit
             // Each match moves the selection, so callers save and restore the caret.
             for (Match m = regexp.Match(line); m.Success; m = m.NextMatch())
             {
-                int mStart = lineStart + m.Index;
-                int mLenght = m.Length;
-                richTextBoxExtended.SelectionStart = mStart;
-                richTextBoxExtended.SelectionLength = mLenght;
+                richTextBoxExtended.SelectionStart = lineStart + m.Index;
+                richTextBoxExtended.SelectionLength = m.Length;
                 richTextBoxExtended.SelectionColor = color;
             }
         }
@@ -212,28 +210,25 @@ namespace MortEdit
         {
             // Afterwards the caret sits at the start of the given range and the selection is
             // dropped.
-            int KeepselectStart = selectionStart;
-
             richTextBoxExtended.SelectionStart = selectionStart;
             richTextBoxExtended.SelectionLength = selectionLength;
 
             string line = richTextBoxExtended.SelectedText;
-            int lineStart = selectionStart;
             richTextBoxExtended.SelectionColor = Color.Black;
             //canvi de color
-            ProcessRegex(richTextBoxExtended, line, lineStart, keywordsRegexp, richTextBoxExtended.keywordsColor);
-            ProcessRegex(richTextBoxExtended, line, lineStart, stringsRegexp, richTextBoxExtended.stringsColor);
-            ProcessRegex(richTextBoxExtended, line, lineStart, numbersRegexp, richTextBoxExtended.numbersColor);
+            ProcessRegex(richTextBoxExtended, line, selectionStart, keywordsRegexp, richTextBoxExtended.keywordsColor);
+            ProcessRegex(richTextBoxExtended, line, selectionStart, stringsRegexp, richTextBoxExtended.stringsColor);
+            ProcessRegex(richTextBoxExtended, line, selectionStart, numbersRegexp, richTextBoxExtended.numbersColor);
 
             //Control de la existència de comentaris
             if (richTextBoxExtended.commentsCharList.Count > 0)
             {
                 ProcessRegex(richTextBoxExtended,
-                    line, lineStart, commentsRegexp,
+                    line, selectionStart, commentsRegexp,
                     richTextBoxExtended.commentsColor);
             }
 
-            richTextBoxExtended.SelectionStart = KeepselectStart;
+            richTextBoxExtended.SelectionStart = selectionStart;
             richTextBoxExtended.SelectionLength = 0;
             richTextBoxExtended.SelectionColor = Color.Black;
         }
