@@ -231,7 +231,7 @@ namespace MortEdit.Tests
         }
 
         [Fact]
-        public void HighlightingAndTitleFaultsStayMended()
+        public void StringsAndWholeNumbersAreColouredAndTitleNamesTheFile()
         {
             Ui.Type(form, "Message \"a\" & \"b\"\nSleep 12\nmy_var2 = 1");
             Assert.Equal(Color.Black, ColorOf(" & "));
