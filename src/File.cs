@@ -73,14 +73,9 @@ namespace MortEdit
 
             try
             {
-                sWriter = new StreamWriter(actualFileName);
-                try
+                using (sWriter = new StreamWriter(actualFileName))
                 {
                     sWriter.Write(form1.richTextBox.Text);
-                }
-                finally
-                {
-                    sWriter.Close();
                 }
                 form1.Text = "MortEdit - " + actualFileName;
                 isModified = false;
@@ -104,14 +99,9 @@ namespace MortEdit
             try
             {
                 actualFileName = sfDialog.FileName;
-                sWriter = new StreamWriter(actualFileName);
-                try
+                using (sWriter = new StreamWriter(actualFileName))
                 {
                     sWriter.Write(form1.richTextBox.Text);
-                }
-                finally
-                {
-                    sWriter.Close();
                 }
                 form1.Text = "MortEdit - " + actualFileName;
 
